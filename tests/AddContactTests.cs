@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 using Microsoft.WindowsMobile.PocketOutlook;
 using UfCEMain;
@@ -20,5 +22,23 @@ public class AddContactTests
         Assert.Equal("小明", LContact.FirstName);
         Assert.Equal("王", LContact.LastName);
         Assert.Equal("0900000002", LContact.MobileTelephoneNumber);
+    }
+
+    [Fact]
+    public void AnUnreadableStoreFailsWithItsOwnError()
+    {
+        File.WriteAllText("contacts.xml", "not xml");
+        try
+        {
+            using (Form LForm = (Form)TWinForm.WinFormFactory.Instance.Create())
+            {
+                LForm.Show();
+                Assert.Throws<InvalidOperationException>(() => ((Button)LForm.Controls["Button1"]).PerformClick());
+            }
+        }
+        finally
+        {
+            File.Delete("contacts.xml");
+        }
     }
 }

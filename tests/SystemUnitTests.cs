@@ -42,6 +42,12 @@ class Proxy : IProxySystemSupport
     }
 }
 
+class ClassConstructed
+{
+    public static bool Ran;
+    public class Probe { static Probe() { Ran = true; } }
+}
+
 // One class, so the tests that set the unit's hooks never run side by side.
 public class SystemUnitTests
 {
@@ -155,6 +161,13 @@ public class SystemUnitTests
         var LRaised = Assert.Throws<InvalidOperationException>(() => TObjectHelper.Dispatch(LObject, ref LMessage));
         Assert.IsType<TargetInvocationException>(Unit.be);
         Assert.Same(LRaised, Unit.be.InnerException);
+    }
+
+    [Fact]
+    public void RunClassConstructorRunsIt()
+    {
+        TRuntimeHelpersHelper.RunClassConstructor(typeof(ClassConstructed.Probe).TypeHandle);
+        Assert.True(ClassConstructed.Ran);
     }
 
     [Fact]

@@ -47,7 +47,7 @@ namespace UfCEMain
 		    try
 		    {
 		       // The session must be disposed after use. The finally block releases it even when
-		       // Add throws.
+		       // Add throws, and skips it when the session could not be opened.
 		       lOutlookSession = new OutlookSession();
 		       lContact = new Contact();;
 		       lContact.FirstName = "小明";
@@ -80,7 +80,10 @@ namespace UfCEMain
 		    }
 		    finally
 		    {
-		       lOutlookSession.Dispose();
+		       if ((Object)(lOutlookSession) != null)
+		       {
+		          lOutlookSession.Dispose();
+		       }
 		    }
 		}
 		

@@ -569,7 +569,7 @@ public class TRuntimeHelpersHelper : TClassHelperBase
     [TMethod((System.UInt32)(2 | 4 | 32))]
     public static void RunClassConstructor(System.RuntimeTypeHandle AType)
     {
-        Type.GetTypeFromHandle(AType);
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(AType);
     }
 }
 /// <summary>
