@@ -102,7 +102,7 @@ public class SystemUnitTests
         Assert.True(TObjectHelper.InheritsFrom(LDerived, LDerived));
         Assert.True(TObjectHelper.InheritsFrom(LDerived, LBase));
         Assert.False(TObjectHelper.InheritsFrom(LBase, LDerived));
-        Assert.True(TObjectHelper.InheritsFrom(TObjectHelper.ClassType(new Notified()), Unit.bf(typeof(IDisposable).TypeHandle)));
+        Assert.True(TObjectHelper.InheritsFrom(TObjectHelper.ClassType(new Notified()), Unit.ClassRefFromHandle(typeof(IDisposable).TypeHandle)));
         Assert.False(TObjectHelper.InheritsFrom(null, LBase));
         Assert.False(TObjectHelper.InheritsFrom(LBase, null));
         Assert.Equal("TAliasTypeBase", TObjectHelper.ClassName(new TAliasTypeBase().ClassType()));
@@ -159,8 +159,8 @@ public class SystemUnitTests
         Assert.Equal(9, LMessage);
         LMessage = 3;
         var LRaised = Assert.Throws<InvalidOperationException>(() => TObjectHelper.Dispatch(LObject, ref LMessage));
-        Assert.IsType<TargetInvocationException>(Unit.be);
-        Assert.Same(LRaised, Unit.be.InnerException);
+        Assert.IsType<TargetInvocationException>(Unit.LastDispatchException);
+        Assert.Same(LRaised, Unit.LastDispatchException.InnerException);
     }
 
     [Fact]

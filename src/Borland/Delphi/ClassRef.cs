@@ -22,7 +22,7 @@ public class ClassRef
         {
             return null;
         }
-        return Borland.Delphi.Units.System.bf(LParent.TypeHandle);
+        return Borland.Delphi.Units.System.ClassRefFromHandle(LParent.TypeHandle);
     }
 }
 public interface IFreeNotify

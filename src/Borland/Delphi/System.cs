@@ -279,7 +279,7 @@ public class TObjectHelper : TClassHelperBase
     [TMethod((System.UInt32)32)]
     public static ClassRef ClassType(System.Object Self)
     {
-        return Borland.Delphi.Units.System.bf(ClassInfo(Borland.Delphi.Units.System.bg(Self)).TypeHandle);
+        return Borland.Delphi.Units.System.ClassRefFromHandle(ClassInfo(Borland.Delphi.Units.System.ClassRefFromObject(Self)).TypeHandle);
     }
     /// <summary>
     /// Type.Name carries no namespace, so TWinForm gives "TWinForm", not "UfCEMain.TWinForm".
@@ -486,8 +486,8 @@ public class TObjectHelper : TClassHelperBase
                     {
                         LConverted = true;
                         // Throws InvalidCastException or FormatException when the message cannot
-                        // be converted. This happens outside the try below, so be is left
-                        // unchanged.
+                        // be converted. This happens outside the try below, so
+                        // LastDispatchException is left unchanged.
                         LArgs[0] = Convert.ChangeType(LMessage, LParamType, NumberFormatInfo.InvariantInfo);
                     }
                     try
@@ -496,10 +496,11 @@ public class TObjectHelper : TClassHelperBase
                     }
                     catch (System.Exception E)
                     {
-                        // be keeps the exception as caught, possibly still wrapped. The loop then
-                        // unwraps TargetInvocationException down to the innermost cause, so
-                        // callers see the handler's own exception and not the reflection wrapper.
-                        Borland.Delphi.Units.System.be = E;
+                        // LastDispatchException keeps the exception as caught, possibly still
+                        // wrapped. The loop then unwraps TargetInvocationException down to the
+                        // innermost cause, so callers see the handler's own exception and not the
+                        // reflection wrapper.
+                        Borland.Delphi.Units.System.LastDispatchException = E;
                         for (; E is TargetInvocationException && ((TargetInvocationException)(Object)(E)).InnerException != null; E = ((TargetInvocationException)(Object)(E)).InnerException);
                         throw E;
                     }
@@ -529,7 +530,7 @@ public class TObjectHelper : TClassHelperBase
             }
             catch (System.Exception E)
             {
-                Borland.Delphi.Units.System.be = E;
+                Borland.Delphi.Units.System.LastDispatchException = E;
                 for (; E is TargetInvocationException && ((TargetInvocationException)(Object)(E)).InnerException != null; E = ((TargetInvocationException)(Object)(E)).InnerException);
                 throw E;
             }

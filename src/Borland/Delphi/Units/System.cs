@@ -22,20 +22,20 @@ public class System
     /// <summary>
     /// The exception last raised by a message handler, as Dispatch caught it.
     /// </summary>
-    public static global::System.Exception be;
+    public static global::System.Exception LastDispatchException;
     /// <summary>
     /// Message method tables by type handle; Dispatch creates it on first use.
     /// </summary>
     public static Hashtable MethodMaps;
-    public static ClassRef bf(global::System.RuntimeTypeHandle AHandle)
+    public static ClassRef ClassRefFromHandle(global::System.RuntimeTypeHandle AHandle)
     {
         ClassRef Result = new ClassRef();
         Result.FInstanceTypeHandle = AHandle;
         return Result;
     }
-    public static ClassRef bg(global::System.Object AObject)
+    public static ClassRef ClassRefFromObject(global::System.Object AObject)
     {
-        return bf(AObject.GetType().TypeHandle);
+        return ClassRefFromHandle(AObject.GetType().TypeHandle);
     }
     public static global::System.Int32 GetMessageID(global::System.Object AMessage)
     {
