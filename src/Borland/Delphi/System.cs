@@ -6,11 +6,10 @@ using System.Runtime.InteropServices;
 namespace Borland.Delphi
 {
 /// <summary>
-/// Limited to classes (AttributeTargets 4 is Class). Records which type a helper class extends and,
-/// optionally, the interface it brings along; HelperIntf stays null when the one-argument form is
-/// used.
+/// Limited to classes. Records which type a helper class extends and, optionally, the interface it
+/// brings along; HelperIntf stays null when the one-argument form is used.
 /// </summary>
-[System.AttributeUsage((((AttributeTargets)(((short)(4)))))), TUnitName("Borland.Delphi.System")]
+[System.AttributeUsage(AttributeTargets.Class), TUnitName("Borland.Delphi.System")]
 public class TClassHelperAttribute : Attribute
 {
     private Type FHelperFor;
@@ -95,10 +94,10 @@ public class TClassHelperBase
     }
 }
 /// <summary>
-/// Allowed on constructors and methods (AttributeTargets 32 | 64). The flag value is stored as
-/// given and is never interpreted here.
+/// Allowed on constructors and methods. The flag value is stored as given and is never interpreted
+/// here.
 /// </summary>
-[System.AttributeUsage((((AttributeTargets)(((short)(32 | 64)))))), TUnitName("Borland.Delphi.System")]
+[System.AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method), TUnitName("Borland.Delphi.System")]
 public class TMethodAttribute : Attribute
 {
     private System.UInt32 FValue;
@@ -128,10 +127,10 @@ public class TMethodAttribute : Attribute
     }
 }
 /// <summary>
-/// Allowed on properties, fields, parameters and return values (128 | 256 | 2048 | 8192), as used
-/// on the ClassParent and ClassType return values below.
+/// Allowed on properties, fields, parameters and return values, as used on the ClassParent and
+/// ClassType return values below.
 /// </summary>
-[System.AttributeUsage((((AttributeTargets)(((short)(128 | 256 | 2048 | 8192)))))), TUnitName("Borland.Delphi.System")]
+[System.AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Parameter | AttributeTargets.ReturnValue), TUnitName("Borland.Delphi.System")]
 public class TAliasTypeAttribute : Attribute
 {
     private Type FAliasType;
