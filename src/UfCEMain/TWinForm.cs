@@ -80,7 +80,7 @@ namespace UfCEMain
 		    }
 		    finally
 		    {
-		       if ((Object)(lOutlookSession) != null)
+		       if (lOutlookSession != null)
 		       {
 		          lOutlookSession.Dispose();
 		       }
@@ -93,7 +93,7 @@ namespace UfCEMain
 		/// </summary>
 		protected override void Dispose(System.Boolean Disposing)
 		{
-		    if ((Disposing) && ((Object)(Components) != null))
+		    if (Disposing && (Components != null))
 		    {
 		       Components.Dispose();
 		    }

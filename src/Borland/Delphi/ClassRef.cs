@@ -18,7 +18,7 @@ public class ClassRef
     public ClassRef ClassParent()
     {
         Type LParent = InstanceType().BaseType;
-        if ((Object)(LParent) == null)
+        if (LParent == null)
         {
             return null;
         }

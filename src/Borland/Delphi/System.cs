@@ -69,7 +69,7 @@ public class TArrayHelper : TClassHelperBase
     /// Copies the first Length elements from index 0 to index 0. Array.Copy throws if Length is
     /// negative or longer than either array.
     /// </summary>
-    [TMethod((System.UInt32)(2 | 4 | 32))]
+    [TMethod(2 | 4 | 32)]
     public static void Copy(Array Source, Array Destination, System.Int32 Length)
     {
         Array.Copy(Source, 0, Destination, 0, Length);
@@ -185,22 +185,22 @@ public class TAliasTypeBase
     {
         return TObjectHelper.ClassType(this);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.String ClassName(AliasTypeBaseFactory Self)
     {
         return TObjectHelper.ClassName(Self);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.Boolean ClassNameIs(AliasTypeBaseFactory Self, [In] System.String Name)
     {
         return TObjectHelper.ClassNameIs(Self, Name);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static ClassRef ClassParent(AliasTypeBaseFactory Self)
     {
         return TObjectHelper.ClassParent(Self);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.Type ClassInfo(AliasTypeBaseFactory Self)
     {
         return TObjectHelper.ClassInfo(Self);
@@ -209,17 +209,17 @@ public class TAliasTypeBase
     {
         return TObjectHelper.Equals(AObj1, AObj2);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.Boolean InheritsFrom(AliasTypeBaseFactory Self, ClassRef AClass)
     {
         return TObjectHelper.InheritsFrom(Self, AClass);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static MemberInfo MethodAddress(AliasTypeBaseFactory Self, [In] System.String AName)
     {
         return TObjectHelper.MethodAddress(Self, AName);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.String MethodName(AliasTypeBaseFactory Self, MemberInfo ACode)
     {
         return TObjectHelper.MethodName(Self, ACode);
@@ -258,24 +258,24 @@ public class TObjectHelper : TClassHelperBase
     /// IFreeNotify objects, then the VCLFreeNotify hook if one is set, and Dispose last, so both
     /// notifications still see an undisposed object.
     /// </summary>
-    [TMethod((System.UInt32)32)]
+    [TMethod(32)]
     public static void Free(System.Object Self)
     {
-        if (((Object)(Self) != null) && Self is System.IDisposable)
+        if ((Self != null) && Self is System.IDisposable)
         {
             IFreeNotify LFN;
             if ((LFN = Self as IFreeNotify)!=null)
             {
                 LFN.BeforeFree();
             }
-            if (!((Object)(Borland.Delphi.Units.System.VCLFreeNotify) == null))
+            if (Borland.Delphi.Units.System.VCLFreeNotify != null)
             {
                 Borland.Delphi.Units.System.VCLFreeNotify(Self);
             }
-            ((IDisposable)(Object)(Self)).Dispose();
+            ((IDisposable)Self).Dispose();
         }
     }
-    [TMethod((System.UInt32)32)]
+    [TMethod(32)]
     public static ClassRef ClassType(System.Object Self)
     {
         return Borland.Delphi.Units.System.ClassRefFromHandle(ClassInfo(Borland.Delphi.Units.System.ClassRefFromObject(Self)).TypeHandle);
@@ -283,7 +283,7 @@ public class TObjectHelper : TClassHelperBase
     /// <summary>
     /// Type.Name carries no namespace, so TWinForm gives "TWinForm", not "UfCEMain.TWinForm".
     /// </summary>
-    [TMethod((System.UInt32)36)]
+    [TMethod(36)]
     public static System.String ClassName(ClassRef Self)
     {
         Type LType = Self.InstanceType();
@@ -310,7 +310,7 @@ public class TObjectHelper : TClassHelperBase
                     }
                 }
             }
-            if (!((Object)(Borland.Delphi.Units.System.VCLGetClassName) == null))
+            if (Borland.Delphi.Units.System.VCLGetClassName != null)
             {
                 Result = Borland.Delphi.Units.System.VCLGetClassName(LType, Result);
             }
@@ -320,17 +320,17 @@ public class TObjectHelper : TClassHelperBase
     /// <summary>
     /// The comparison ignores case under the current culture, so "tobject" matches "TObject".
     /// </summary>
-    [TMethod((System.UInt32)36)]
+    [TMethod(36)]
     public static System.Boolean ClassNameIs(ClassRef Self, [In] System.String Name)
     {
-        return ((System.String.Compare(ClassName(Self), Name, StringComparison.CurrentCultureIgnoreCase)) == (System.Int32)(0));
+        return System.String.Compare(ClassName(Self), Name, StringComparison.CurrentCultureIgnoreCase) == 0;
     }
-    [TMethod((System.UInt32)36)]
+    [TMethod(36)]
     public static ClassRef ClassParent(ClassRef Self)
     {
         return Self.ClassParent();
     }
-    [TMethod((System.UInt32)36)]
+    [TMethod(36)]
     public static System.Type ClassInfo(ClassRef Self)
     {
         return Self.InstanceType();
@@ -339,26 +339,26 @@ public class TObjectHelper : TClassHelperBase
     /// Null-safe. Two nulls are equal, and one null is never equal to a non-null value. Otherwise
     /// the first object's Equals decides.
     /// </summary>
-    [TMethod((System.UInt32)(2 | 4 | 32))]
+    [TMethod(2 | 4 | 32)]
     public static System.Boolean Equals(System.Object AObj1, System.Object AObj2)
     {
-        if (((Object)(AObj1) != null) && ((Object)(AObj2) != null))
+        if ((AObj1 != null) && (AObj2 != null))
         {
             return AObj1.Equals(AObj2);
         }
-        return ((Object)(AObj1) == null) && ((Object)(AObj2) == null);
+        return (AObj1 == null) && (AObj2 == null);
     }
     /// <summary>
     /// False when either class is null. IsAssignableFrom makes a class inherit from itself and from
     /// any interface it implements.
     /// </summary>
-    [TMethod((System.UInt32)36)]
+    [TMethod(36)]
     public static System.Boolean InheritsFrom(ClassRef Self, ClassRef AClass)
     {
         Type LType;
         Type CInfo;
         System.Boolean Result = false;
-        if ((Object)(Self) != null && (Object)(AClass) != null)
+        if (Self != null && AClass != null)
         {
             LType = ClassInfo(Self);
             CInfo = ClassInfo(AClass);
@@ -370,11 +370,11 @@ public class TObjectHelper : TClassHelperBase
     /// A ProxySystemSupport hook, when set, is asked first; reflection is used only if it is absent
     /// or returns false.
     /// </summary>
-    [TMethod((System.UInt32)36)]
+    [TMethod(36)]
     public static MemberInfo MethodAddress(ClassRef Self, [In] System.String AName)
     {
         MemberInfo Result;
-        if (((Object)(Borland.Delphi.Units.System.ProxySystemSupport) == null) || (!Borland.Delphi.Units.System.ProxySystemSupport.GetMethodAddress(Self, AName, out Result)))
+        if ((Borland.Delphi.Units.System.ProxySystemSupport == null) || (!Borland.Delphi.Units.System.ProxySystemSupport.GetMethodAddress(Self, AName, out Result)))
         {
             // A null or empty name gives null without touching reflection.
             if ((((AName) != null) ? (AName.Length) : (0)) > 0)
@@ -394,13 +394,13 @@ public class TObjectHelper : TClassHelperBase
     /// Gives the method's name only if it is declared on this class or on a type it derives from. A
     /// null method, an empty name, a null declaring type or a method from another class gives "".
     /// </summary>
-    [TMethod((System.UInt32)36)]
+    [TMethod(36)]
     public static System.String MethodName(ClassRef Self, MemberInfo ACode)
     {
         System.String Result;
-        if (((Object)(ACode) == null) ||
-            (string.Compare(ACode.Name, "")) == (System.Int32)(0) ||
-            ((Object)(ACode.DeclaringType) == null) ||
+        if ((ACode == null) ||
+            string.Compare(ACode.Name, "") == 0 ||
+            (ACode.DeclaringType == null) ||
             ((!ACode.DeclaringType.Equals(ClassInfo(Self))) && (!ACode.DeclaringType.IsAssignableFrom(ClassInfo(Self)))))
         {
             Result = "";
@@ -415,7 +415,7 @@ public class TObjectHelper : TClassHelperBase
     /// Returns the FieldInfo, not the field's value. GetField(name) finds public fields only, and a
     /// null or empty name gives null. Self must be non-null when AName is non-empty.
     /// </summary>
-    [TMethod((System.UInt32)32)]
+    [TMethod(32)]
     public static System.Object FieldAddress(System.Object Self, [In] System.String AName)
     {
         System.Object Result;
@@ -435,7 +435,7 @@ public class TObjectHelper : TClassHelperBase
     /// type has one, the most derived DefaultHandler seen runs. When there is neither, the message
     /// is silently ignored.
     /// </summary>
-    [TMethod((System.UInt32)32)]
+    [TMethod(32)]
     public static void Dispatch(System.Object Self, ref System.Object Message)
     {
         Object[] LArgs;
@@ -451,13 +451,13 @@ public class TObjectHelper : TClassHelperBase
         System.Reflection.MethodInfo LDefault;
         LArgs = new Object[1];
         LDefault = null;
-        if ((Object)(LType) != null)
+        if (LType != null)
         {
             do
             {
                 // Method tables are built once per type, cached by type handle, and shared by
                 // every later dispatch.
-                if (((Object)(Borland.Delphi.Units.System.MethodMaps) == null))
+                if (Borland.Delphi.Units.System.MethodMaps == null)
                 {
                     Borland.Delphi.Units.System.MethodMaps = new System.Collections.Hashtable();
                 }
@@ -467,7 +467,7 @@ public class TObjectHelper : TClassHelperBase
                     Borland.Delphi.Units.System.MethodMaps[LType.TypeHandle] = LMethodMap;
                 }
                 LLocalMethod = LMethodMap[LMessageID];
-                if ((Object)(LLocalMethod) != null)
+                if (LLocalMethod != null)
                 {
                     // The table holds only one-parameter methods, so index 0 always exists. A ref
                     // parameter reports its element type, which is what the message has to match.
@@ -500,7 +500,7 @@ public class TObjectHelper : TClassHelperBase
                         // innermost cause, so callers see the handler's own exception and not the
                         // reflection wrapper.
                         Borland.Delphi.Units.System.LastDispatchException = E;
-                        for (; E is TargetInvocationException && ((TargetInvocationException)(Object)(E)).InnerException != null; E = ((TargetInvocationException)(Object)(E)).InnerException);
+                        for (; E is TargetInvocationException && ((TargetInvocationException)E).InnerException != null; E = ((TargetInvocationException)E).InnerException);
                         throw E;
                     }
                     // Only an unconverted message is written back. A converted copy's changes
@@ -512,15 +512,15 @@ public class TObjectHelper : TClassHelperBase
                     return;
                 }
                 // Only the first DefaultHandler found is kept, and that is the most derived one.
-                if ((Object)(LDefault) == null)
+                if (LDefault == null)
                 {
                     LDefault = LMethodMap.Default;
                 }
                 LType = LType.BaseType;
             }
-            while (!(((Object)(LType) == null)));
+            while (LType != null);
         }
-        if ((Object)(LDefault) != null)
+        if (LDefault != null)
         {
             LArgs[0] = LMessage;
             try
@@ -530,7 +530,7 @@ public class TObjectHelper : TClassHelperBase
             catch (System.Exception E)
             {
                 Borland.Delphi.Units.System.LastDispatchException = E;
-                for (; E is TargetInvocationException && ((TargetInvocationException)(Object)(E)).InnerException != null; E = ((TargetInvocationException)(Object)(E)).InnerException);
+                for (; E is TargetInvocationException && ((TargetInvocationException)E).InnerException != null; E = ((TargetInvocationException)E).InnerException);
                 throw E;
             }
             // The default handler always gets the original message unconverted, so its result is
@@ -542,22 +542,22 @@ public class TObjectHelper : TClassHelperBase
     /// Instance form of Dispatch acting on FInstance. The three members below do the same for
     /// FieldAddress, ClassType and Free.
     /// </summary>
-    [TMethod((System.UInt32)129)]
+    [TMethod(129)]
     public void DispatchMessage(ref System.Object Message)
     {
         TObjectHelper.Dispatch(FInstance, ref Message);
     }
-    [TMethod((System.UInt32)129)]
+    [TMethod(129)]
     public System.Object GetFieldAddress([In] System.String AName)
     {
         return TObjectHelper.FieldAddress(FInstance, AName);
     }
-    [TMethod((System.UInt32)129)]
+    [TMethod(129)]
     public ClassRef GetClassType()
     {
         return TObjectHelper.ClassType(FInstance);
     }
-    [TMethod((System.UInt32)129)]
+    [TMethod(129)]
     public void FreeInstance()
     {
         TObjectHelper.Free(FInstance);
@@ -566,7 +566,7 @@ public class TObjectHelper : TClassHelperBase
 [CLSCompliant(false), ComVisible(false), TUnitName("Borland.Delphi.System"), TClassHelper(typeof(System.Runtime.CompilerServices.RuntimeHelpers))]
 public class TRuntimeHelpersHelper : TClassHelperBase
 {
-    [TMethod((System.UInt32)(2 | 4 | 32))]
+    [TMethod(2 | 4 | 32)]
     public static void RunClassConstructor(System.RuntimeTypeHandle AType)
     {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(AType);
@@ -586,7 +586,7 @@ internal class MessageMethodTable
     /// </summary>
     internal System.Reflection.MethodInfo GetItems(System.Int32 Index)
     {
-        return ((MethodInfo)(System.Object)(FMethods[Index]));
+        return (MethodInfo)FMethods[Index];
     }
     public MessageMethodTable(System.Type ClassType)
     {
@@ -623,7 +623,7 @@ internal class MessageMethodTable
         // DefaultHandler must be public, an instance method and declared on this type. A version
         // with other than one parameter is discarded.
         FDefault = ClassType.GetMethod("DefaultHandler", System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
-        if ((Object)(FDefault) != null)
+        if (FDefault != null)
         {
             LParams = FDefault.GetParameters();
             if (((LParams != null ? LParams.Length : 0) != 1))
@@ -647,23 +647,23 @@ internal class MessageMethodTable
             return FDefault;
         }
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.String ClassName(MessageMethodTable.MessageMethodTableFactory  Self)
     {
         return TObjectHelper.ClassName(Self);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.Boolean ClassNameIs(MessageMethodTable.MessageMethodTableFactory  Self, [In] System.String Name)
     {
         return TObjectHelper.ClassNameIs(Self, Name);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     [return: TAliasType(typeof(ClassRef))]
     public static ClassRef ClassParent(MessageMethodTable.MessageMethodTableFactory  Self)
     {
         return TObjectHelper.ClassParent(Self);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.Type ClassInfo(MessageMethodTable.MessageMethodTableFactory  Self)
     {
         return TObjectHelper.ClassInfo(Self);
@@ -672,17 +672,17 @@ internal class MessageMethodTable
     {
         return TObjectHelper.Equals(AObj1, AObj2);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.Boolean InheritsFrom(MessageMethodTable.MessageMethodTableFactory  Self, ClassRef AClass)
     {
         return TObjectHelper.InheritsFrom(Self, AClass);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static MemberInfo MethodAddress(MessageMethodTable.MessageMethodTableFactory  Self, [In] System.String AName)
     {
         return TObjectHelper.MethodAddress(Self, AName);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.String MethodName(MessageMethodTable.MessageMethodTableFactory  Self, MemberInfo ACode)
     {
         return TObjectHelper.MethodName(Self, ACode);
@@ -775,23 +775,23 @@ internal class PlainObject
     {
         return TObjectHelper.ClassType(this);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.String ClassName(PlainObject.PlainObjectFactory  Self)
     {
         return TObjectHelper.ClassName(Self);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.Boolean ClassNameIs(PlainObject.PlainObjectFactory  Self, [In] System.String Name)
     {
         return TObjectHelper.ClassNameIs(Self, Name);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     [return: TAliasType(typeof(ClassRef))]
     public static ClassRef ClassParent(PlainObject.PlainObjectFactory  Self)
     {
         return TObjectHelper.ClassParent(Self);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.Type ClassInfo(PlainObject.PlainObjectFactory  Self)
     {
         return TObjectHelper.ClassInfo(Self);
@@ -800,17 +800,17 @@ internal class PlainObject
     {
         return TObjectHelper.Equals(AObj1, AObj2);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.Boolean InheritsFrom(PlainObject.PlainObjectFactory  Self, ClassRef AClass)
     {
         return TObjectHelper.InheritsFrom(Self, AClass);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static MemberInfo MethodAddress(PlainObject.PlainObjectFactory  Self, [In] System.String AName)
     {
         return TObjectHelper.MethodAddress(Self, AName);
     }
-    [TMethod((System.UInt32)4)]
+    [TMethod(4)]
     public static System.String MethodName(PlainObject.PlainObjectFactory  Self, MemberInfo ACode)
     {
         return TObjectHelper.MethodName(Self, ACode);
