@@ -26,7 +26,7 @@ namespace UfCEMain
 			this.Button1.Size = new System.Drawing.Size(84, 33);
 			this.Button1.TabIndex = 0;
 			this.Button1.Text = "新增連絡人";
-			this.Button1.Click +=new System.EventHandler(this.Button1_Click);;
+			this.Button1.Click +=new System.EventHandler(this.Button1_Click);
 			AutoScaleBaseSize = new System.Drawing.Size(6, 16);
 			this.ClientSize = new System.Drawing.Size(241, 302);
 			this.Controls.Add(this.Button1);
@@ -49,7 +49,7 @@ namespace UfCEMain
 		       // The session must be disposed after use. The finally block releases it even when
 		       // Add throws, and skips it when the session could not be opened.
 		       lOutlookSession = new OutlookSession();
-		       lContact = new Contact();;
+		       lContact = new Contact();
 		       lContact.FirstName = "小明";
 		       lContact.LastName = "王";
 		       lContact.Title = "朋友";
@@ -131,8 +131,7 @@ namespace UfCEMain
 
 		    public virtual object Create()
 		    {
-		        object result = new TWinForm();
-		        return result;
+		        return new TWinForm();
 		    }
 		}
 		

@@ -723,8 +723,7 @@ internal class MessageMethodTable
         }
         public virtual object Create(Type ClassType)
         {
-            object result = new MessageMethodTable(ClassType);
-            return result;
+            return new MessageMethodTable(ClassType);
         }
     }
 }
@@ -845,8 +844,7 @@ internal class PlainObject
         }
         public virtual object Create()
         {
-            object result = new PlainObject();
-            return result;
+            return new PlainObject();
         }
     }
 }
